@@ -1,0 +1,22 @@
+using UnityEngine;
+
+/// <summary>
+/// Holds AdMob ids set in the Inspector. The script does nothing at run time.
+/// </summary>
+public class AdMobComponent : MonoBehaviour
+{
+    public string AppID;
+    public string Interstitial;
+    public string Rewarded;
+    public string Banner;
+	// Use this for initialization
+	void Start ()
+	{
+
+	}
+
+	// Update is called once per frame
+	void Update ()
+	{
+	}
+}
