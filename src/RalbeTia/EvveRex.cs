@@ -72,6 +72,16 @@ namespace RalbeTia
 	    {
 	        return instance.Call<bool>("isInitializedSDK");
 	    }
+
+	    public static string[] AllSponsors()
+	    {
+	        return instance.Call<string[]>("AllSponsors");
+	    }
+
+	    public static string[] AvailableSponsors()
+	    {
+	        return instance.Call<string[]>("AvailableSponsors");
+	    }
 	}
 
 }
