@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Threading;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
@@ -85,12 +86,13 @@ public class ChangeCMTextScript : MonoBehaviour
     }
 
     /// <summary>
-    /// Java-side callback. Its methods can run outside Unity's main thread, and any failure is
-    /// ignored.
+    /// Java-side callback. Its methods can run outside Unity's main thread, so they post the text to
+    /// the main thread's context, which it was made on, and any failure is ignored.
     /// </summary>
     public class TC : AndroidJavaProxy
     {
         private Text t;
+        private SynchronizationContext main = SynchronizationContext.Current;
 
         public TC(Text text) : base("com.quatemex.booster.ZGTC$Tch")
         {
@@ -101,7 +103,7 @@ public class ChangeCMTextScript : MonoBehaviour
         {
             try
             {
-                t.text = CM_text;
+                main.Post(_ => t.text = CM_text, null);
             }
             catch (Exception){}
         }
@@ -110,7 +112,7 @@ public class ChangeCMTextScript : MonoBehaviour
         {
             try
             {
-                t.text = CM_NoResponse_Test;
+                main.Post(_ => t.text = CM_NoResponse_Test, null);
             }
             catch (Exception){}
         }

@@ -1,5 +1,6 @@
 // Stand-in for the booster plug-in, outside code that can't be had here: it keeps the callback that
-// it is handed and calls it when the host says so.
+// it is handed and calls it, from a thread of its own, when the host says so.
+using System.Threading;
 using UnityEngine;
 
 namespace com.quatemex.booster
@@ -19,7 +20,9 @@ namespace com.quatemex.booster
         /// </summary>
         public static void Answer(string method)
         {
-            Tch?.Invoke(method, new object[0]);
+            var thread = new Thread(() => Tch?.Invoke(method, new object[0]));
+            thread.Start();
+            thread.Join();
         }
     }
 }

@@ -1,6 +1,8 @@
 // Stand-in for Unity's UI components: only the members that src/ and the example call. Nothing is drawn.
 using System;
 using System.Collections.Generic;
+using System.Threading;
+using UnityEngine.SceneManagement;
 
 namespace UnityEngine.UI
 {
@@ -49,7 +51,24 @@ namespace UnityEngine.UI
 
     public class Text : Component
     {
-        public string text;
+        string value;
+
+        /// <summary>
+        /// Like Unity's, throws when set outside the main thread.
+        /// </summary>
+        public string text
+        {
+            get { return value; }
+            set
+            {
+                if (Thread.CurrentThread != SceneManager.main)
+                {
+                    throw new Exception("text can only be set from the main thread");
+                }
+                this.value = value;
+            }
+        }
+
         public int fontSize;
         public Color color;
     }

@@ -1,10 +1,12 @@
 // Stand-in for the Unity engine: only the members that src/ and the example call. It is not Unity.
 using System;
 using System.Collections;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using UnityEngine.SceneManagement;
 
 namespace UnityEngine
@@ -248,11 +250,14 @@ namespace UnityEngine.SceneManagement
     public static class SceneManager
     {
         internal static readonly List<GameObject> roots = new List<GameObject>();
+        internal static Thread main;
+        static readonly MainThreadContext context = new MainThreadContext();
         static readonly Dictionary<IEnumerator, float> routines = new Dictionary<IEnumerator, float>();
 
         /// <summary>
-        /// Runs every script's Awake once, then its Start once, then Update, then the coroutines
-        /// whose wait is over. An exception is logged and the frame goes on.
+        /// Runs every script's Awake once, then its Start once, then Update, then what other threads
+        /// posted to the main thread, then the coroutines whose wait is over. An exception is logged
+        /// and the frame goes on.
         /// </summary>
         public static void Frame(float deltaTime)
         {
@@ -273,6 +278,7 @@ namespace UnityEngine.SceneManagement
             {
                 Call(script, "Update");
             }
+            context.Run();
             foreach (var routine in routines.Where(r => r.Value <= Time.time).Select(r => r.Key).ToList())
             {
                 Step(routine);
@@ -280,12 +286,14 @@ namespace UnityEngine.SceneManagement
         }
 
         /// <summary>
-        /// Empties the scene.
+        /// Empties the scene. The calling thread is its main thread.
         /// </summary>
         public static void Clear()
         {
             roots.Clear();
             routines.Clear();
+            main = Thread.CurrentThread;
+            SynchronizationContext.SetSynchronizationContext(context);
         }
 
         internal static IEnumerable<GameObject> Live()
@@ -318,6 +326,34 @@ namespace UnityEngine.SceneManagement
             catch (TargetInvocationException e)
             {
                 Debug.Log("Exception: " + e.InnerException.Message);
+            }
+        }
+    }
+
+    /// <summary>
+    /// The main thread's context, as Unity's: what another thread posts to it runs in the next frame.
+    /// </summary>
+    class MainThreadContext : SynchronizationContext
+    {
+        readonly ConcurrentQueue<Action> posted = new ConcurrentQueue<Action>();
+
+        public override void Post(SendOrPostCallback d, object state)
+        {
+            posted.Enqueue(() => d(state));
+        }
+
+        internal void Run()
+        {
+            while (posted.TryDequeue(out var call))
+            {
+                try
+                {
+                    call();
+                }
+                catch (Exception e)
+                {
+                    Debug.Log("Exception: " + e.Message);
+                }
             }
         }
     }

@@ -5,8 +5,8 @@ namespace RalbeTia
 	public static class EvveRex
 	{
 	    /// <summary>
-	    /// Stays null if the static constructor failed, and every method below then throws
-	    /// NullReferenceException.
+	    /// Stays null if the static constructor failed (its error is logged), and every method below
+	    /// then throws NullReferenceException.
 	    /// </summary>
 	    private static AndroidJavaObject instance;
 	    private static bool change;
@@ -17,9 +17,9 @@ namespace RalbeTia
 	            AndroidJavaClass c = new AndroidJavaClass("com.mediation.sdk.Developers.RalbeTia");
 	            instance = c.CallStatic<AndroidJavaObject>("instance");
 	        }
-	        catch
+	        catch (System.Exception e)
 	        {
-	            //ignore
+	            Debug.Log("UNITY: RalbeTia error: " + e.Message);
 	        }
 	    }
 
