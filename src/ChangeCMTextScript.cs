@@ -12,11 +12,11 @@ public class ChangeCMTextScript : MonoBehaviour
 {
     public Text Text;
     public const string CM_text = "Stay tuned and earn your points";
-    public const string CM_NoResponse_Test = "No points are earned right now. Please, check CashMagnet :(";
+    public const string CM_NoResponse_Text = "No points are earned right now. Please, check CashMagnet :(";
     public bool ForceDebug = false;
     
     private bool android = false;
-    private bool n = false;
+    private bool fromCM = false;
     
     private void Awake()
     {
@@ -33,15 +33,15 @@ public class ChangeCMTextScript : MonoBehaviour
         // A missing extra gives null, which doesn't match, so no callback is registered.
         if (res == "START")
         {
-            n = true;
+            fromCM = true;
             
             try
             {
-                AndroidJavaClass ns = new AndroidJavaClass("com.quatemex.booster.ZGTC");
-                ns.SetStatic<bool>("iNTC", true);
+                AndroidJavaClass booster = new AndroidJavaClass("com.quatemex.booster.ZGTC");
+                booster.SetStatic<bool>("iNTC", true);
                 // Hands the plug-in a proxy that sets the message text later, when the plug-in
                 // calls MCR or MCNR.
-                ns.CallStatic("SetTch", new TC(Text));
+                booster.CallStatic("SetTch", new TC(Text));
             }
             catch (Exception e){Debug.Log("UNITY: ZGTC error: " + e.Message);}
         }
@@ -65,7 +65,7 @@ public class ChangeCMTextScript : MonoBehaviour
 
                 if (android)
                 {
-                    if (n)
+                    if (fromCM)
                     {
                         Text.text = CM_text;
                     }
@@ -112,7 +112,7 @@ public class ChangeCMTextScript : MonoBehaviour
         {
             try
             {
-                main.Post(_ => t.text = CM_NoResponse_Test, null);
+                main.Post(_ => t.text = CM_NoResponse_Text, null);
             }
             catch (Exception){}
         }

@@ -13,7 +13,7 @@ public class PointsMessageTests
         Program.Input("wait 2");
         Assert.Equal(ChangeCMTextScript.CM_text, Program.Points.text);
         Program.Input("MCNR");
-        Assert.Equal(ChangeCMTextScript.CM_NoResponse_Test, Program.Points.text);
+        Assert.Equal(ChangeCMTextScript.CM_NoResponse_Text, Program.Points.text);
         Program.Input("MCR");
         Assert.Equal(ChangeCMTextScript.CM_text, Program.Points.text);
     }
