@@ -108,9 +108,7 @@ public class AdsPanelScript : MonoBehaviour
                 // names line up across rows.
                 var sponsor_name_container = (GameObject) Instantiate(Resources.Load("UI_Prefabs/Row"), row.transform);
                 sponsor_name_container.name = sponsor.Name + "_label";
-                var color = Color.white;
-                color.a = 1f;
-                sponsor_name_container.GetComponent<Image>().color = color;
+                sponsor_name_container.GetComponent<Image>().color = Color.white;
                 sponsor_name_container.GetComponent<LayoutElement>().minWidth = 100;
                 
                 var sponsor_name_obj = (GameObject) Instantiate(Resources.Load("UI_Prefabs/Text"), sponsor_name_container.transform);

@@ -33,7 +33,7 @@ namespace RalbeTia
         }
 
         //New method
-        public static void ShowAd(string ad, int pos = -32)
+        public static void ShowAd(string ad, int pos = (int)AdPosition.Default)
         {
             instance.Call("ShowAd", new object[2]{ad, pos});
         }
